@@ -48,6 +48,7 @@ namespace FENSAREL
 		private Label label2;
 		private Label label1;
 		private Button button1;
+		private Button button2;
 		private GroupBox groupBox2;
 		private Label label4;
 		private ComboBox standard_motor_CB;
@@ -82,6 +83,8 @@ namespace FENSAREL
 			this.label1 = new Label();
 			this.button1 = new Button();
 			this.button1.Click += new EventHandler(this.button1_Click);
+			this.button2 = new Button();
+			this.button2.Click += new EventHandler(this.button2_Click);
 			this.groupBox2 = new GroupBox();
 			this.radioButton1 = new RadioButton();
 			this.radioButton1.CheckedChanged += new EventHandler(this.radioButton1_CheckedChanged);
@@ -194,6 +197,17 @@ namespace FENSAREL
 			this.button1.TabIndex = 1;
 			this.button1.Text = "Continue ->";
 			this.button1.UseVisualStyleBackColor = true;
+			//
+			//button2
+			//
+			this.button2.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Bold, GraphicsUnit.Point, ((byte)0));
+			this.button2.Location = new Point(400, 594);
+			this.button2.Margin = new Padding(3, 4, 3, 4);
+			this.button2.Name = "button2";
+			this.button2.Size = new Size(164, 34);
+			this.button2.TabIndex = 19;
+			this.button2.Text = "Cancel";
+			this.button2.UseVisualStyleBackColor = true;
 			//
 			//groupBox2
 			//
@@ -426,6 +440,7 @@ namespace FENSAREL
 			this.Controls.Add(this.label5);
 			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.button1);
+			this.Controls.Add(this.button2);
 			this.Controls.Add(this.groupBox1);
 			this.FormBorderStyle = FormBorderStyle.FixedSingle;
 			this.Icon = (Icon)(resources.GetObject("$this.Icon"));
