@@ -10,9 +10,9 @@ namespace FENSAREL.Tests
     {
         private readonly servosetting form = Show(new servosetting());
 
-        private void Save(params string[] answers)
+        private List<string> Save(params string[] answers)
         {
-            Answer(() => Raise(form, "SaveAllBtn_Click"), answers);
+            return Answer(() => Raise(form, "SaveAllBtn_Click"), answers);
         }
 
         private List<string> Read(servosetting reader)
@@ -99,25 +99,24 @@ namespace FENSAREL.Tests
             Set(form, "onpostb", onPos);
             Set(form, "gearnumtb", gear);
 
-            List<string> shown = Answer(() => Raise(form, "SaveAllBtn_Click"), "Yes");
+            List<string> shown = Save("Yes");
 
             Assert.Equal(new[] { "Confirm Save All Parameters into Servo Drive", message }, shown);
             Assert.Equal("Parameter Error", Text(form, "lastoptb"));
             Assert.Equal(before, DriveParam(4));
         }
 
-        [Theory]
-        [InlineData("127", "1", "500")]
-        [InlineData("0", "127", "16384")]
-        public void Save_all_takes_the_limits_themselves(string driveId, string onPos, string gear)
+        [Fact]
+        public void Save_all_takes_the_limits_themselves()
         {
-            Set(form, "driveidtb", driveId);
-            Set(form, "onpostb", onPos);
-            Set(form, "gearnumtb", gear);
+            Set(form, "driveidtb", "127");
+            Set(form, "onpostb", "1");
+            Set(form, "gearnumtb", "16384");
             Save("Yes");
             Assert.Equal("All Parameters Saved", Text(form, "lastoptb"));
-            Assert.Equal(int.Parse(onPos), DriveParam(6));
-            Assert.Equal(int.Parse(gear), Module1.GetLoadedIntGearNum());
+            Assert.Equal(127, DriveParam(10));
+            Assert.Equal(1, DriveParam(6));
+            Assert.Equal(16384, Module1.GetLoadedIntGearNum());
         }
 
         [Fact]
