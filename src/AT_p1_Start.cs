@@ -153,9 +153,10 @@ namespace FENSAREL
 
 			AT_p2_Settings2 AutoTuneStep2 = new AT_p2_Settings2();
 			AutoTuneStep2.Show();
-			// Close raises FormClosed, so OPEN_OR_CLOSE_MODULE(0) runs here too, after step 2 is
-			// already shown.
+			// Close raises FormClosed, whose OPEN_OR_CLOSE_MODULE(0) would let another module open
+			// beside step 2, so the wizard is marked open again.
 			this.Close();
+			Module1.OPEN_OR_CLOSE_MODULE(1);
 		}
 
 		private void button2_Click(object sender, EventArgs e)

@@ -301,9 +301,10 @@ namespace FENSAREL
 			save_p2_parameters();
 			AT_p3_autotuning_DYN5 aT_p3_autotuning_DYN = new AT_p3_autotuning_DYN5();
 			aT_p3_autotuning_DYN.Show();
-			// Close raises FormClosed, so OPEN_OR_CLOSE_MODULE(0) runs here too, after the next
-			// step is already shown.
+			// Close raises FormClosed, whose OPEN_OR_CLOSE_MODULE(0) would let another module open
+			// beside the next step, so the wizard is marked open again.
 			Close();
+			Module1.OPEN_OR_CLOSE_MODULE(1);
 		}
 
 		private void AT_p2_Settings2_FormClosed(object sender, FormClosedEventArgs e)

@@ -234,13 +234,12 @@ namespace FENSAREL
             uint num4 = Module1.Read_IP();
             this.dataGridView1.Rows[0x1d].Cells[2].Value = Convert.ToString((ushort) num4);
             this.dataGridView1.Rows[30].Cells[2].Value = Convert.ToString((ushort) (num4 >> 0x10));
-            // Row 31 shows the low 16 bits. After the 8-bit shift, row 32 shows original bits 8 to
-            // 23 and row 33 shows bits 16 to 31.
+            // Rows 31 to 33 show bytes 0, 1 and 2, as WRITE_PARAM_FILE writes them.
             uint num5 = Module1.read_motor_def();
-            this.dataGridView1.Rows[0x1f].Cells[2].Value = Convert.ToString((ushort) num5);
+            this.dataGridView1.Rows[0x1f].Cells[2].Value = Convert.ToString((byte) num5);
             num5 = (uint) (num5 >> 8);
-            this.dataGridView1.Rows[0x20].Cells[2].Value = Convert.ToString((ushort) num5);
-            this.dataGridView1.Rows[0x21].Cells[2].Value = Convert.ToString((ushort)(num5 >> 8));
+            this.dataGridView1.Rows[0x20].Cells[2].Value = Convert.ToString((byte) num5);
+            this.dataGridView1.Rows[0x21].Cells[2].Value = Convert.ToString((byte)(num5 >> 8));
             this.dataGridView1.Rows[0x22].Cells[2].Value = "1";
             this.dataGridView1.Rows[0x23].Cells[2].Value = "100";
             this.dataGridView1.Rows[0x24].Cells[2].Value = "100";

@@ -33,7 +33,8 @@ namespace FENSAREL
         private static int LoadedIntLineNum;
         private static int LoadedIntSpeedLimit;
         /// <summary>
-        /// Values staged by LoadSaveParam; SaveAll sends only those staged since clearParamArray.
+        /// Values staged by LoadSaveParam; SaveAll sends only those staged since clearParamArray
+        /// or the last SaveAll, and clears them once sent.
         /// </summary>
         private static int[] SaveParam = new int[20];
         private static bool[] SaveParamStaged = new bool[20];
@@ -163,14 +164,14 @@ namespace FENSAREL
         public static void SaveAll()
         {
             SerialPort port = OpenPort();
-            if (port == null)
-                return;
             for (int i = 0; i < SaveParam.Length; i++)
             {
                 if (SaveParamStaged[i])
                     Exchange(port, "WR " + i + " " + SaveParam[i]);
             }
-            port.Close();
+            if (port != null)
+                port.Close();
+            clearParamArray();
         }
 
         private static uint Read_RS232(string request)

@@ -73,6 +73,8 @@ namespace FENSAREL
             modbus_baud_combobox.SelectedIndex = 0;
             CAN_baud_combobox.SelectedIndex = 0;
             
+            // Checked set in code raises no Click, so the input options are refreshed here.
+            VerifyServoMode();
         }
         /// <summary>
         /// Only enables or disables command-input radio buttons; it never changes which one is
@@ -115,7 +117,8 @@ namespace FENSAREL
         }
         /// <summary>
         /// Shows a status message, reads the whole block, then fills the form. The order matters
-        /// because DisplayDriveParam works only on what Module1 holds after ReadAll.
+        /// because DisplayDriveParam works only on what Module1 holds after ReadAll, and its
+        /// error text must stand after the success text.
         /// </summary>
         private void ReadDriveAll()
         {
@@ -124,13 +127,13 @@ namespace FENSAREL
             // blocking read starts.
             Application.DoEvents();
             Module1.ReadAll();
-            DisplayDriveParam();
             lastoptb.Text = "All Parameters Read";
+            DisplayDriveParam();
         }
         /// <summary>
         /// Copies loaded values into the Drive Setting column by fixed row index, so rows 0 to 10
-        /// must already exist from load_readdatagrid_data and keep the same order. Row 8 always
-        /// shows 0, and row 9 shows the status text that DisplayDriveParam decodes just before
+        /// must already exist from load_readdatagrid_data and keep the same order. Row 8 shows the
+        /// line number, and row 9 shows the status text that DisplayDriveParam decodes just before
         /// calling here.
         /// </summary>
         private void DisplaytoDataGrid()
@@ -143,7 +146,7 @@ namespace FENSAREL
             dataGridView1.Rows[5].Cells[1].Value = (Module1.GetLoadedParam(5)).ToString();
             dataGridView1.Rows[6].Cells[1].Value = (Module1.GetLoadedParam(6)).ToString();
             dataGridView1.Rows[7].Cells[1].Value = (Module1.GetLoadedIntGearNum()).ToString();
-            dataGridView1.Rows[8].Cells[1].Value = 0;
+            dataGridView1.Rows[8].Cells[1].Value = (Module1.GetLoadedIntLineNum()).ToString();
             dataGridView1.Rows[9].Cells[1].Value = m_ServoTxtStatus;
             dataGridView1.Rows[10].Cells[1].Value = (Module1.GetLoadedParam(10)).ToString();
         }
@@ -453,9 +456,6 @@ namespace FENSAREL
             if (checkBox2.Checked)
                 wcom = (byte)((wcom & 0x3F) | (0x40));
 
-            // textBox7, which otherwise shows the COM port number, now shows wcom in decimal (117
-            // for 0x75) until the form is refreshed.
-            textBox7.Text = Convert.ToString(wcom);
             
             Module1.LoadSaveParam(11, wcom); //array of communication setting
             
@@ -632,13 +632,12 @@ namespace FENSAREL
         }
 
         /// <summary>
-        /// Every scroll tick sends a new command to the drive. DoEvents lets the text box repaint
-        /// first, because RunTM reads its value from the text box, not the bar.
+        /// Every scroll tick sends a new command to the drive. The text box is set first, because
+        /// RunTM reads its value from the text box, not the bar.
         /// </summary>
         private void TMconstspdtrackBar_Scroll(object sender, EventArgs e)
         {
             TMconstspdtb.Text = Convert.ToString(TMconstspdtrackBar.Value);
-            Application.DoEvents();
             RunTM();
         }
 
@@ -655,14 +654,12 @@ namespace FENSAREL
         private void TMStepFreqtrackBar_Scroll(object sender, EventArgs e)
         {
             TMStepFreqtb.Text = Convert.ToString(TMStepFreqtrackBar.Value);
-            Application.DoEvents();
             RunTM();
         }
 
         private void TMStepAmptrackBar_Scroll(object sender, EventArgs e)
         {
             TMStepAmptb.Text = Convert.ToString(TMStepAmptrackBar.Value);
-            Application.DoEvents();
             RunTM();
         }
 
@@ -674,14 +671,12 @@ namespace FENSAREL
         private void TMSineFreqtrackBar_Scroll(object sender, EventArgs e)
         {
             TMSineFreqtb.Text = Convert.ToString(TMSineFreqtrackBar.Value);
-            Application.DoEvents();
             RunTM();
         }
 
         private void TMSineAmptrackBar_Scroll(object sender, EventArgs e)
         {
             TMSineAmptb.Text = Convert.ToString(TMSineAmptrackBar.Value);
-            Application.DoEvents();
             RunTM();
         }
 
@@ -702,7 +697,6 @@ namespace FENSAREL
         private void TMTrimtrackBar_Scroll(object sender, EventArgs e)
         {
             TMTrimtb.Text = Convert.ToString(TMTrimtrackBar.Value);
-            Application.DoEvents();
             RunTM();
         }
 

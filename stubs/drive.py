@@ -75,7 +75,8 @@ def write(index, value):
     if index in SAVE_TO_READ:
         param[SAVE_TO_READ[index]] = value & 0xFF
     elif index == 7:
-        gear, line = value & 0xFFFF, (value >> 16) & 0xFFFF
+        # A write with no line number in the upper 16 bits (the DYN2 save) keeps the line number.
+        gear, line = value & 0xFFFF, (value >> 16) & 0xFFFF or line
     elif index == 8:
         param[8], param[11], param[12] = value & 0xFF, (value >> 8) & 0xFF, (value >> 16) & 0xFF
     elif 12 <= index <= 15:

@@ -77,6 +77,8 @@ namespace FENSAREL.Tests
             Assert.Equal("4096", Value(form, 19));
             Assert.Equal("1000", Value(form, 20));
             Assert.True(form.Enabled);
+            Export(form);
+            Assert.Equal(File.ReadAllLines(file).Skip(7 + 2 * 31).Where((line, i) => i % 2 == 0).Take(3), Enumerable.Range(31, 3).Select(r => Value(form, r)));
         }
 
         [Fact]
@@ -153,8 +155,13 @@ namespace FENSAREL.Tests
         [Fact]
         public void Save_to_drive_of_an_edited_file_shows_in_the_next_export()
         {
+            servosetting dyn2 = Show(new servosetting());
+            Answer(() => Raise(dyn2, "SaveAllBtn_Click"), "Yes");
+            dyn2.Close();
             DYN5_SAVE_LOAD_PARAM form = Open();
             Export(form);
+            Load(form);
+            Assert.True(Get<bool>(form, "Parameter_File_Is_Loaded"));
             Edit(0, "11", 1, "12", 2, "13", 3, "14", 4, "15", 5, "16", 7, "17", 8, "200", 9, "3", 11, "18", 15, "19",
                 19, "5000", 20, "300", 21, "1", 22, "2", 23, "3", 25, "20", 29, "772", 30, "513");
             Load(form);

@@ -55,22 +55,28 @@ namespace FENSAREL.Tests
             Assert.Equal(new[] { ReadError }, shown);
             Assert.Equal(0, Get<DataGridView>(form, "dataGridView1").Rows[0].Cells[1].Value);
             Assert.Equal("--", Text(form, "statustb"));
+            Assert.Equal("Error Reading From Drive", Text(form, "lastoptb"));
         }
 
         [Fact]
         public void Save_all_then_read_shows_what_was_saved()
         {
+            Module1.clearParamArray();
+            Module1.LoadSaveParam(7, 4096 + (1000 << 16));
+            Module1.SaveAll();
             Set(form, "maxspdtb", "30");
             Set(form, "maxacltb", "11");
             Set(form, "driveidtb", "5");
             Save("Yes");
             Assert.Equal("All Parameters Saved", Text(form, "lastoptb"));
+            Assert.Equal(Module1.ReadComPortNumber().ToString(), Text(form, "textBox7"));
 
             servosetting reader = Show(new servosetting());
             Read(reader);
             Assert.Equal(30, Get<TrackBar>(reader, "maxspdtrackBar").Value);
             Assert.Equal(11, Get<TrackBar>(reader, "maxacltrackBar").Value);
             Assert.Equal("30", Get<DataGridView>(reader, "dataGridView1").Rows[4].Cells[1].Value);
+            Assert.Equal("1000", Get<DataGridView>(reader, "dataGridView1").Rows[8].Cells[1].Value);
             Assert.Equal("5", Text(reader, "driveidtb"));
         }
 
@@ -164,11 +170,14 @@ namespace FENSAREL.Tests
         public void Refresh_cons_brings_back_the_defaults()
         {
             Set(form, "maingaintb", "99");
-            Get<RadioButton>(form, "rbTorqueServo").Checked = true;
+            Get<RadioButton>(form, "rbSpeedServo").Checked = true;
+            Raise(form, "rbSpeedServo_Click");
             Raise(form, "RefreshConsbtn_Click");
             Assert.Equal("18", Text(form, "maingaintb"));
             Assert.Equal(18, Get<TrackBar>(form, "maingaintrackBar").Value);
             Assert.True(Get<RadioButton>(form, "rbPosServo").Checked);
+            Assert.True(Get<RadioButton>(form, "rbPulseDir").Enabled);
+            Assert.False(Get<RadioButton>(form, "rbCwCcw").Enabled);
         }
 
         [Fact]
