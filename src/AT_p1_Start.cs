@@ -2,7 +2,8 @@
  * Handles the first auto-tuning step. The Load handler fills the read-only outline boxes and sets
  * defaults. The Continue click turns the radio buttons and combo boxes into small codes, parses
  * the custom motor fields and passes all five values to Module1.Save_AutoTuning_Parameters1, then
- * opens AT_p2_Settings2 and closes this form. Closing the form by any route calls
+ * opens AT_p2_Settings2 and closes this form; a custom motor field that is no number keeps this
+ * form open with a warning. Closing the form by any route calls
  * Module1.OPEN_OR_CLOSE_MODULE(0).
  */
 using System;
@@ -149,7 +150,15 @@ namespace FENSAREL
 
 		private void button1_Click(object sender, EventArgs e)
 		{
-			save_p1_parameters();
+			try
+			{
+				save_p1_parameters();
+			}
+			catch (FormatException)
+			{
+				MessageBox.Show("Custom Motor parameter not valid number", "Parameter Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return;
+			}
 
 			AT_p2_Settings2 AutoTuneStep2 = new AT_p2_Settings2();
 			AutoTuneStep2.Show();

@@ -629,9 +629,8 @@ namespace FENSAREL
             do
             {
                 this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[uRowNo].Cells[2].Value);
-                // The value is cut to 16 bits before any range check, so "70000" is checked as
-                // 4464 and "-1" as 65535. Rows limited to "< 0x10000" therefore accept any int.
-                uint num6 = (ushort) int.Parse(this.textBox1.Text);
+                // A negative value becomes a uint above every limit, so "-1" fails like "70000".
+                uint num6 = (uint) int.Parse(this.textBox1.Text);
                 bool inRange;
                 switch (uRowNo)
                 {
@@ -940,7 +939,7 @@ namespace FENSAREL
                 writer.Write(".");
                 writer.Write(Convert.ToString(num4 & 15U));
                 writer.Write(".");
-                writer.WriteLine(num4 >> 4);
+                writer.WriteLine((num4 >> 4) & 15U);
                 writer.WriteLine("<DRIVE_INTERNAL_2>");
                 writer.WriteLine("1");
                 writer.WriteLine("<DRIVE_INTERNAL_3>");

@@ -408,7 +408,7 @@ namespace FENSAREL
                     SerBit = 0x01;// "A/B Phase";
                 if (rbPulseDir.Checked)
                     SerBit = (sbyte)(SerBit | 0x02);// "Pulse/Direction";
-                if (rbCwCcw.Checked && rbAnalog.Checked)
+                if (rbCwCcw.Checked || rbAnalog.Checked)
                     SerBit = (sbyte)(SerBit | 0x03); //!  11 => Analog command in AB phase/ CW /CCW mode
                 if(rbCAN.Checked)
                     SerBit = (sbyte)(SerBit | 0x40);

@@ -106,6 +106,7 @@ namespace FENSAREL.Tests
         [InlineData(19, "16385", "Error at Pr.19")]
         [InlineData(20, "4096", "Error at Pr.20")]
         [InlineData(21, "128", "Error at Pr.21")]
+        [InlineData(29, "70000", "Error at Pr.29")]
         [InlineData(3, "--", "Parameter not Integer or is Blank")]
         public void Load_checks_each_value_is_an_integer_in_its_range(int row, string value, string error)
         {

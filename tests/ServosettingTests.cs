@@ -153,6 +153,7 @@ namespace FENSAREL.Tests
         [InlineData("rbSpeedServo", "rbAnalog", 0x0B)]
         [InlineData("rbTorqueServo", "rbRS232", 0x10)]
         [InlineData("rbPosServo", "rbCAN", 0x40)]
+        [InlineData("rbPosServo", "rbAnalog", 0x03)]
         public void Servo_mode_and_command_input_come_back_from_the_drive(string mode, string input, int configuration)
         {
             Get<RadioButton>(form, mode).Checked = true;
