@@ -14,7 +14,7 @@ namespace FENSAREL
     public class DYN5_SAVE_LOAD_PARAM : Form
     {
         /// <summary>
-        /// Holds exactly 44 rows (0x2c), indexed 0 to 43, matching Pr.00 to Pr.43. Column 0 holds
+        /// Holds exactly 44 rows, indexed 0 to 43, matching Pr.00 to Pr.43. Column 0 holds
         /// the code, column 1 the name and column 2 the value text, which may be "--" when nothing
         /// is known. The grid is read-only, so values change only through code.
         /// </summary>
@@ -69,12 +69,10 @@ namespace FENSAREL
 
         /// <summary>
         /// Reads a .dyn5 file into column 2, checks it, and sets Parameter_File_Is_Loaded from the
-        /// result. Here flag is the constant true, so each "== flag" test simply means the value is
-        /// true.
+        /// result.
         /// </summary>
         private void button2_Click(object sender, EventArgs e)
         {
-            bool flag = true;
             // Disables the form while dialogs and reading are in progress. Every path through this
             // method reaches the re-enable at the end.
             this.Enabled = false;
@@ -84,12 +82,10 @@ namespace FENSAREL
             dialog.Filter = "DYN5 Parameter File (*.dyn5)|*.dyn5";
             // RestoreDirectory puts the process's current directory back after the dialog closes.
             dialog.RestoreDirectory = true;
-            bool flag2 = false;
+            bool readFailed = false;
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                byte num5;
-                // Never changes, so a load without an exception always goes on to the value check.
-                bool flag3 = true;
+                byte lineNumber;
                 // This stream is only tested for null and closed at the end; the lines are read
                 // through a second reader opened on the same file name.
                 Stream stream = dialog.OpenFile();
@@ -99,24 +95,24 @@ namespace FENSAREL
                     {
                         using (StreamReader reader = new StreamReader(dialog.FileName))
                         {
-                            num5 = 1;
+                            lineNumber = 1;
                             while (true)
                             {
-                                string Line = reader.ReadLine();
-                                if (Line == null)
+                                string line = reader.ReadLine();
+                                if (line == null)
                                 {
                                     break;
                                 }
-                                this.textBox2.Text = this.textBox2.Text + Convert.ToString(Line);
+                                this.textBox2.Text = this.textBox2.Text + line;
                                 this.textBox2.Text = this.textBox2.Text + "\r\n";
-                                int offset = num5 - 8;
+                                int offset = lineNumber - 8;
                                 if ((offset >= 0) && ((offset % 2) == 0) && (offset <= 86))
                                 {
                                     // Rows that the file never reaches keep their earlier text,
                                     // which may still be the values read from the drive on Load.
-                                    this.dataGridView1.Rows[offset / 2].Cells[2].Value = Line;
+                                    this.dataGridView1.Rows[offset / 2].Cells[2].Value = line;
                                 }
-                                num5 = (byte) (num5 + 1);
+                                lineNumber++;
                             }
                         }
                     }
@@ -124,18 +120,19 @@ namespace FENSAREL
                     {
                         // Rows filled before the exception keep their new text, so the grid can
                         // hold a mix of file values and earlier values.
-                        flag2 = true;
+                        readFailed = true;
                     }
                     stream.Close();
                 }
-                // Triggered only by an exception during reading; a null stream leaves flag2 false.
-                if ((stream == null) || (flag2 == flag))
+                // Triggered only by an exception during reading; a null stream leaves readFailed
+                // false.
+                if ((stream == null) || readFailed)
                 {
                     MessageBox.Show("Error Loading Parameter File", "Load Parameter Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
-                else if (flag3 == flag)
+                else
                 {
-                    if (this.Verify_Loaded_Parameter_File_Numbers() == flag)
+                    if (this.Verify_Loaded_Parameter_File_Numbers())
                     {
                         MessageBox.Show("Prameter File Successfully Loaded.\n\nShowing Parameters On-Screen.", "Load Parameter Successful", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         this.Parameter_File_Is_Loaded = true;
@@ -146,13 +143,13 @@ namespace FENSAREL
                         // A file that fails the range check clears all 44 values to "--". The grid
                         // then no longer shows the drive's values either, and the save stays
                         // blocked.
-                        num5 = 0;
+                        byte row = 0;
                         do
                         {
-                            this.dataGridView1.Rows[num5].Cells[2].Value = "--";
-                            num5 = (byte) (num5 + 1);
+                            this.dataGridView1.Rows[row].Cells[2].Value = "--";
+                            row++;
                         }
-                        while (num5 < 0x2c);
+                        while (row < 44);
                         this.Parameter_File_Is_Loaded = false;
                     }
                 }
@@ -198,75 +195,69 @@ namespace FENSAREL
         /// </summary>
         private void display_readdatagrid_data()
         {
-            this.dataGridView1.Rows[0].Cells[2].Value = Convert.ToString((int) Module1.GetLoadedParam(0));
-            this.dataGridView1.Rows[1].Cells[2].Value = Convert.ToString((int) Module1.GetLoadedParam(1));
-            this.dataGridView1.Rows[2].Cells[2].Value = Convert.ToString((int) Module1.GetLoadedParam(2));
-            this.dataGridView1.Rows[3].Cells[2].Value = Convert.ToString((int) Module1.GetLoadedParam(3));
-            this.dataGridView1.Rows[4].Cells[2].Value = Convert.ToString((int) Module1.GetLoadedParam(0x10));
-            this.dataGridView1.Rows[5].Cells[2].Value = Convert.ToString((int) Module1.GetLoadedParam(0x11));
+            this.dataGridView1.Rows[0].Cells[2].Value = Convert.ToString(Module1.GetLoadedParam(0));
+            this.dataGridView1.Rows[1].Cells[2].Value = Convert.ToString(Module1.GetLoadedParam(1));
+            this.dataGridView1.Rows[2].Cells[2].Value = Convert.ToString(Module1.GetLoadedParam(2));
+            this.dataGridView1.Rows[3].Cells[2].Value = Convert.ToString(Module1.GetLoadedParam(3));
+            this.dataGridView1.Rows[4].Cells[2].Value = Convert.ToString(Module1.GetLoadedParam(16));
+            this.dataGridView1.Rows[5].Cells[2].Value = Convert.ToString(Module1.GetLoadedParam(17));
             this.dataGridView1.Rows[6].Cells[2].Value = "1";
-            this.dataGridView1.Rows[7].Cells[2].Value = Convert.ToString((int) Module1.GetLoadedParam(4));
+            this.dataGridView1.Rows[7].Cells[2].Value = Convert.ToString(Module1.GetLoadedParam(4));
             // One value supplies two rows, split into bytes. For example, 968 (0x03C8) gives 200
             // in row 8 and 3 in row 9. Save_All_Param joins them back as (3 << 8) + 200 = 968.
-            ushort num1 = (ushort) Module1.GetLoadedIntSpeedLimit();
-            this.dataGridView1.Rows[8].Cells[2].Value = Convert.ToString((byte) num1);
-            this.dataGridView1.Rows[9].Cells[2].Value = Convert.ToString((ushort) ((ushort) (num1 >> 8)));
+            ushort speedLimit = (ushort) Module1.GetLoadedIntSpeedLimit();
+            this.dataGridView1.Rows[8].Cells[2].Value = Convert.ToString((byte) speedLimit);
+            this.dataGridView1.Rows[9].Cells[2].Value = Convert.ToString(speedLimit >> 8);
             this.dataGridView1.Rows[10].Cells[2].Value = "1";
-            this.dataGridView1.Rows[11].Cells[2].Value = Convert.ToString((int) Module1.GetLoadedParam(5));
+            this.dataGridView1.Rows[11].Cells[2].Value = Convert.ToString(Module1.GetLoadedParam(5));
             this.dataGridView1.Rows[12].Cells[2].Value = "1";
             this.dataGridView1.Rows[13].Cells[2].Value = "1";
             this.dataGridView1.Rows[14].Cells[2].Value = "1";
-            this.dataGridView1.Rows[15].Cells[2].Value = Convert.ToString((int) Module1.GetLoadedParam(6));
-            this.dataGridView1.Rows[0x10].Cells[2].Value = "1";
-            this.dataGridView1.Rows[0x11].Cells[2].Value = "1";
-            this.dataGridView1.Rows[0x12].Cells[2].Value = "1";
-            this.dataGridView1.Rows[0x13].Cells[2].Value = Convert.ToString(Module1.GetLoadedIntGearNum());
+            this.dataGridView1.Rows[15].Cells[2].Value = Convert.ToString(Module1.GetLoadedParam(6));
+            this.dataGridView1.Rows[16].Cells[2].Value = "1";
+            this.dataGridView1.Rows[17].Cells[2].Value = "1";
+            this.dataGridView1.Rows[18].Cells[2].Value = "1";
+            this.dataGridView1.Rows[19].Cells[2].Value = Convert.ToString(Module1.GetLoadedIntGearNum());
             this.dataGridView1.Rows[20].Cells[2].Value = Convert.ToString(Module1.GetLoadedIntLineNum());
-            this.dataGridView1.Rows[0x15].Cells[2].Value = Convert.ToString((int) Module1.GetLoadedParam(8));
-            this.dataGridView1.Rows[0x16].Cells[2].Value = Convert.ToString((int) Module1.GetLoadedParam(11));
-            this.dataGridView1.Rows[0x17].Cells[2].Value = Convert.ToString((int) Module1.GetLoadedParam(12));
-            this.dataGridView1.Rows[0x18].Cells[2].Value = "1";
-            this.dataGridView1.Rows[0x19].Cells[2].Value = Convert.ToString((int) Module1.GetLoadedParam(10));
-            this.dataGridView1.Rows[0x1a].Cells[2].Value = "1";
-            this.dataGridView1.Rows[0x1b].Cells[2].Value = "1";
-            this.dataGridView1.Rows[0x1c].Cells[2].Value = "1";
+            this.dataGridView1.Rows[21].Cells[2].Value = Convert.ToString(Module1.GetLoadedParam(8));
+            this.dataGridView1.Rows[22].Cells[2].Value = Convert.ToString(Module1.GetLoadedParam(11));
+            this.dataGridView1.Rows[23].Cells[2].Value = Convert.ToString(Module1.GetLoadedParam(12));
+            this.dataGridView1.Rows[24].Cells[2].Value = "1";
+            this.dataGridView1.Rows[25].Cells[2].Value = Convert.ToString(Module1.GetLoadedParam(10));
+            this.dataGridView1.Rows[26].Cells[2].Value = "1";
+            this.dataGridView1.Rows[27].Cells[2].Value = "1";
+            this.dataGridView1.Rows[28].Cells[2].Value = "1";
             // The low 16 bits go to row 29 and the high 16 bits to row 30.
-            uint num4 = Module1.Read_IP();
-            this.dataGridView1.Rows[0x1d].Cells[2].Value = Convert.ToString((ushort) num4);
-            this.dataGridView1.Rows[30].Cells[2].Value = Convert.ToString((ushort) (num4 >> 0x10));
+            uint ip = Module1.Read_IP();
+            this.dataGridView1.Rows[29].Cells[2].Value = Convert.ToString((ushort) ip);
+            this.dataGridView1.Rows[30].Cells[2].Value = Convert.ToString(ip >> 16);
             // Rows 31 to 33 show bytes 0, 1 and 2, as WRITE_PARAM_FILE writes them.
-            uint num5 = Module1.read_motor_def();
-            this.dataGridView1.Rows[0x1f].Cells[2].Value = Convert.ToString((byte) num5);
-            num5 = (uint) (num5 >> 8);
-            this.dataGridView1.Rows[0x20].Cells[2].Value = Convert.ToString((byte) num5);
-            this.dataGridView1.Rows[0x21].Cells[2].Value = Convert.ToString((byte)(num5 >> 8));
-            this.dataGridView1.Rows[0x22].Cells[2].Value = "1";
-            this.dataGridView1.Rows[0x23].Cells[2].Value = "100";
-            this.dataGridView1.Rows[0x24].Cells[2].Value = "100";
-            this.dataGridView1.Rows[0x25].Cells[2].Value = "100";
-            this.dataGridView1.Rows[0x26].Cells[2].Value = "100";
-            this.dataGridView1.Rows[0x27].Cells[2].Value = "100";
-            uint num6 = Module1.read_alarm_history_and_date();
-            this.dataGridView1.Rows[0x29].Cells[2].Value = Convert.ToString((int) (num6 & 0x7fL));
-            num6 = (uint) (num6 >> 7);
-            DataGridViewCell cell1 = this.dataGridView1.Rows[0x29].Cells[2];
-            cell1.Value = cell1.Value + ".";
-            DataGridViewCell cell2 = this.dataGridView1.Rows[0x29].Cells[2];
-            cell2.Value = cell2.Value + Convert.ToString((int) (num6 & 0x1fL));
-            num6 = (uint) (num6 >> 5);
-            DataGridViewCell cell3 = this.dataGridView1.Rows[0x29].Cells[2];
-            cell3.Value = cell3.Value + ".";
-            DataGridViewCell cell4 = this.dataGridView1.Rows[0x29].Cells[2];
-            cell4.Value = cell4.Value + Convert.ToString((int) (num6 & 15L));
-            num6 = (uint) (num6 >> 4);
-            DataGridViewCell cell5 = this.dataGridView1.Rows[0x29].Cells[2];
-            cell5.Value = cell5.Value + ".";
-            DataGridViewCell cell6 = this.dataGridView1.Rows[0x29].Cells[2];
-            cell6.Value = cell6.Value + Convert.ToString((int) (num6 & 15L));
-            num6 = (uint) (num6 >> 4);
-            this.dataGridView1.Rows[40].Cells[2].Value = Convert.ToString((byte) num6);
-            this.dataGridView1.Rows[0x2a].Cells[2].Value = "1";
-            this.dataGridView1.Rows[0x2b].Cells[2].Value = "1";
+            uint motorDef = Module1.read_motor_def();
+            this.dataGridView1.Rows[31].Cells[2].Value = Convert.ToString((byte) motorDef);
+            motorDef = motorDef >> 8;
+            this.dataGridView1.Rows[32].Cells[2].Value = Convert.ToString((byte) motorDef);
+            this.dataGridView1.Rows[33].Cells[2].Value = Convert.ToString((byte) (motorDef >> 8));
+            this.dataGridView1.Rows[34].Cells[2].Value = "1";
+            this.dataGridView1.Rows[35].Cells[2].Value = "100";
+            this.dataGridView1.Rows[36].Cells[2].Value = "100";
+            this.dataGridView1.Rows[37].Cells[2].Value = "100";
+            this.dataGridView1.Rows[38].Cells[2].Value = "100";
+            this.dataGridView1.Rows[39].Cells[2].Value = "100";
+            uint alarmHistory = Module1.read_alarm_history_and_date();
+            this.dataGridView1.Rows[41].Cells[2].Value = Convert.ToString(alarmHistory & 0x7fU);
+            alarmHistory = alarmHistory >> 7;
+            this.dataGridView1.Rows[41].Cells[2].Value += ".";
+            this.dataGridView1.Rows[41].Cells[2].Value += Convert.ToString(alarmHistory & 0x1fU);
+            alarmHistory = alarmHistory >> 5;
+            this.dataGridView1.Rows[41].Cells[2].Value += ".";
+            this.dataGridView1.Rows[41].Cells[2].Value += Convert.ToString(alarmHistory & 15U);
+            alarmHistory = alarmHistory >> 4;
+            this.dataGridView1.Rows[41].Cells[2].Value += ".";
+            this.dataGridView1.Rows[41].Cells[2].Value += Convert.ToString(alarmHistory & 15U);
+            alarmHistory = alarmHistory >> 4;
+            this.dataGridView1.Rows[40].Cells[2].Value = Convert.ToString((byte) alarmHistory);
+            this.dataGridView1.Rows[42].Cells[2].Value = "1";
+            this.dataGridView1.Rows[43].Cells[2].Value = "1";
         }
 
         /// <summary>
@@ -497,14 +488,14 @@ namespace FENSAREL
         /// </summary>
         private void load_readdatagrid_data()
         {
-            byte num = 0;
+            byte row = 0;
             do
             {
                 this.dataGridView1.Rows.Add();
-                this.dataGridView1.Rows[num].Cells[2].Value = "--";
-                num = (byte) (num + 1);
+                this.dataGridView1.Rows[row].Cells[2].Value = "--";
+                row++;
             }
-            while (num < 0x2c);
+            while (row < 44);
             this.dataGridView1.Rows[0].Cells[0].Value = "Pr.00";
             this.dataGridView1.Rows[0].Cells[1].Value = "Main Gain";
             this.dataGridView1.Rows[1].Cells[0].Value = "Pr.01";
@@ -537,62 +528,62 @@ namespace FENSAREL
             this.dataGridView1.Rows[14].Cells[1].Value = "Max Acceleration 3";
             this.dataGridView1.Rows[15].Cells[0].Value = "Pr.15";
             this.dataGridView1.Rows[15].Cells[1].Value = "On Position Range 0";
-            this.dataGridView1.Rows[0x10].Cells[0].Value = "Pr.16";
-            this.dataGridView1.Rows[0x10].Cells[1].Value = "On Position Range 1";
-            this.dataGridView1.Rows[0x11].Cells[0].Value = "Pr.17";
-            this.dataGridView1.Rows[0x11].Cells[1].Value = "On Position Range 2";
-            this.dataGridView1.Rows[0x12].Cells[0].Value = "Pr.18";
-            this.dataGridView1.Rows[0x12].Cells[1].Value = "On Position Range 3";
-            this.dataGridView1.Rows[0x13].Cells[0].Value = "Pr.19";
-            this.dataGridView1.Rows[0x13].Cells[1].Value = "GEAR_NUM";
+            this.dataGridView1.Rows[16].Cells[0].Value = "Pr.16";
+            this.dataGridView1.Rows[16].Cells[1].Value = "On Position Range 1";
+            this.dataGridView1.Rows[17].Cells[0].Value = "Pr.17";
+            this.dataGridView1.Rows[17].Cells[1].Value = "On Position Range 2";
+            this.dataGridView1.Rows[18].Cells[0].Value = "Pr.18";
+            this.dataGridView1.Rows[18].Cells[1].Value = "On Position Range 3";
+            this.dataGridView1.Rows[19].Cells[0].Value = "Pr.19";
+            this.dataGridView1.Rows[19].Cells[1].Value = "GEAR_NUM";
             this.dataGridView1.Rows[20].Cells[0].Value = "Pr.20";
             this.dataGridView1.Rows[20].Cells[1].Value = "LINE_NUM";
-            this.dataGridView1.Rows[0x15].Cells[0].Value = "Pr.21";
-            this.dataGridView1.Rows[0x15].Cells[1].Value = "Configuration 0";
-            this.dataGridView1.Rows[0x16].Cells[0].Value = "Pr.22";
-            this.dataGridView1.Rows[0x16].Cells[1].Value = "Configuration 1";
-            this.dataGridView1.Rows[0x17].Cells[0].Value = "Pr.23";
-            this.dataGridView1.Rows[0x17].Cells[1].Value = "Configuration 2";
-            this.dataGridView1.Rows[0x18].Cells[0].Value = "Pr.24";
-            this.dataGridView1.Rows[0x18].Cells[1].Value = "Configuration 3";
-            this.dataGridView1.Rows[0x19].Cells[0].Value = "Pr.25";
-            this.dataGridView1.Rows[0x19].Cells[1].Value = "Drive ID 0";
-            this.dataGridView1.Rows[0x1a].Cells[0].Value = "Pr.26";
-            this.dataGridView1.Rows[0x1a].Cells[1].Value = "Drive ID 1";
-            this.dataGridView1.Rows[0x1b].Cells[0].Value = "Pr.27";
-            this.dataGridView1.Rows[0x1b].Cells[1].Value = "Drive ID 2";
-            this.dataGridView1.Rows[0x1c].Cells[0].Value = "Pr.28";
-            this.dataGridView1.Rows[0x1c].Cells[1].Value = "Drive ID 3";
-            this.dataGridView1.Rows[0x1d].Cells[0].Value = "Pr.29";
-            this.dataGridView1.Rows[0x1d].Cells[1].Value = "Drive IP LOW2";
+            this.dataGridView1.Rows[21].Cells[0].Value = "Pr.21";
+            this.dataGridView1.Rows[21].Cells[1].Value = "Configuration 0";
+            this.dataGridView1.Rows[22].Cells[0].Value = "Pr.22";
+            this.dataGridView1.Rows[22].Cells[1].Value = "Configuration 1";
+            this.dataGridView1.Rows[23].Cells[0].Value = "Pr.23";
+            this.dataGridView1.Rows[23].Cells[1].Value = "Configuration 2";
+            this.dataGridView1.Rows[24].Cells[0].Value = "Pr.24";
+            this.dataGridView1.Rows[24].Cells[1].Value = "Configuration 3";
+            this.dataGridView1.Rows[25].Cells[0].Value = "Pr.25";
+            this.dataGridView1.Rows[25].Cells[1].Value = "Drive ID 0";
+            this.dataGridView1.Rows[26].Cells[0].Value = "Pr.26";
+            this.dataGridView1.Rows[26].Cells[1].Value = "Drive ID 1";
+            this.dataGridView1.Rows[27].Cells[0].Value = "Pr.27";
+            this.dataGridView1.Rows[27].Cells[1].Value = "Drive ID 2";
+            this.dataGridView1.Rows[28].Cells[0].Value = "Pr.28";
+            this.dataGridView1.Rows[28].Cells[1].Value = "Drive ID 3";
+            this.dataGridView1.Rows[29].Cells[0].Value = "Pr.29";
+            this.dataGridView1.Rows[29].Cells[1].Value = "Drive IP LOW2";
             this.dataGridView1.Rows[30].Cells[0].Value = "Pr.30";
             this.dataGridView1.Rows[30].Cells[1].Value = "Drive IP HIGH2";
-            this.dataGridView1.Rows[0x1f].Cells[0].Value = "Pr.31";
-            this.dataGridView1.Rows[0x1f].Cells[1].Value = "Motor Def 0";
-            this.dataGridView1.Rows[0x20].Cells[0].Value = "Pr.32";
-            this.dataGridView1.Rows[0x20].Cells[1].Value = "Motor Def 1";
-            this.dataGridView1.Rows[0x21].Cells[0].Value = "Pr.33";
-            this.dataGridView1.Rows[0x21].Cells[1].Value = "Motor Def 2";
-            this.dataGridView1.Rows[0x22].Cells[0].Value = "Pr.34";
-            this.dataGridView1.Rows[0x22].Cells[1].Value = "Motor Def 3";
-            this.dataGridView1.Rows[0x23].Cells[0].Value = "Pr.35";
-            this.dataGridView1.Rows[0x23].Cells[1].Value = "HW_LOGIC_VER";
-            this.dataGridView1.Rows[0x24].Cells[0].Value = "Pr.36";
-            this.dataGridView1.Rows[0x24].Cells[1].Value = "HW_CONTROL_VER";
-            this.dataGridView1.Rows[0x25].Cells[0].Value = "Pr.37";
-            this.dataGridView1.Rows[0x25].Cells[1].Value = "HW_SMC_VER";
-            this.dataGridView1.Rows[0x26].Cells[0].Value = "Pr.38";
-            this.dataGridView1.Rows[0x26].Cells[1].Value = "FW_LOGIC_VER";
-            this.dataGridView1.Rows[0x27].Cells[0].Value = "Pr.39";
-            this.dataGridView1.Rows[0x27].Cells[1].Value = "FW_SMC_VER";
+            this.dataGridView1.Rows[31].Cells[0].Value = "Pr.31";
+            this.dataGridView1.Rows[31].Cells[1].Value = "Motor Def 0";
+            this.dataGridView1.Rows[32].Cells[0].Value = "Pr.32";
+            this.dataGridView1.Rows[32].Cells[1].Value = "Motor Def 1";
+            this.dataGridView1.Rows[33].Cells[0].Value = "Pr.33";
+            this.dataGridView1.Rows[33].Cells[1].Value = "Motor Def 2";
+            this.dataGridView1.Rows[34].Cells[0].Value = "Pr.34";
+            this.dataGridView1.Rows[34].Cells[1].Value = "Motor Def 3";
+            this.dataGridView1.Rows[35].Cells[0].Value = "Pr.35";
+            this.dataGridView1.Rows[35].Cells[1].Value = "HW_LOGIC_VER";
+            this.dataGridView1.Rows[36].Cells[0].Value = "Pr.36";
+            this.dataGridView1.Rows[36].Cells[1].Value = "HW_CONTROL_VER";
+            this.dataGridView1.Rows[37].Cells[0].Value = "Pr.37";
+            this.dataGridView1.Rows[37].Cells[1].Value = "HW_SMC_VER";
+            this.dataGridView1.Rows[38].Cells[0].Value = "Pr.38";
+            this.dataGridView1.Rows[38].Cells[1].Value = "FW_LOGIC_VER";
+            this.dataGridView1.Rows[39].Cells[0].Value = "Pr.39";
+            this.dataGridView1.Rows[39].Cells[1].Value = "FW_SMC_VER";
             this.dataGridView1.Rows[40].Cells[0].Value = "Pr.40";
             this.dataGridView1.Rows[40].Cells[1].Value = "Drive Internal 0";
-            this.dataGridView1.Rows[0x29].Cells[0].Value = "Pr.41";
-            this.dataGridView1.Rows[0x29].Cells[1].Value = "Drive Internal 1";
-            this.dataGridView1.Rows[0x2a].Cells[0].Value = "Pr.42";
-            this.dataGridView1.Rows[0x2a].Cells[1].Value = "Drive Internal 2";
-            this.dataGridView1.Rows[0x2b].Cells[0].Value = "Pr.43";
-            this.dataGridView1.Rows[0x2b].Cells[1].Value = "Drive Internal 3";
+            this.dataGridView1.Rows[41].Cells[0].Value = "Pr.41";
+            this.dataGridView1.Rows[41].Cells[1].Value = "Drive Internal 1";
+            this.dataGridView1.Rows[42].Cells[0].Value = "Pr.42";
+            this.dataGridView1.Rows[42].Cells[1].Value = "Drive Internal 2";
+            this.dataGridView1.Rows[43].Cells[0].Value = "Pr.43";
+            this.dataGridView1.Rows[43].Cells[1].Value = "Drive Internal 3";
         }
 
         /// <summary>
@@ -602,37 +593,36 @@ namespace FENSAREL
         /// </summary>
         private bool Verify_Loaded_Parameter_File_Numbers()
         {
-            bool flag = true;
-            bool flag2 = false;
-            int num5 = 0;
+            bool failed = false;
+            int row = 0;
             do
             {
                 int parsed;
                 // A null cell becomes an empty string here, so blank rows fail just like "--".
                 // Rows 40 to 43 are not parsed, so the dotted value in row 41 does not fail this
                 // check.
-                if (!int.TryParse(Convert.ToString(this.dataGridView1.Rows[num5].Cells[2].Value), out parsed))
+                if (!int.TryParse(Convert.ToString(this.dataGridView1.Rows[row].Cells[2].Value), out parsed))
                 {
-                    flag2 = true;
+                    failed = true;
                     MessageBox.Show("Parameter not Integer or is Blank", "Load Parameter Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
-                num5 = num5 + 1;
+                row = row + 1;
             }
-            while (num5 < 40);
+            while (row < 40);
             // Parse failures stop the method before the range pass, so the int.Parse calls below
             // never see text that is not a number.
-            if (flag2 == flag)
+            if (failed)
             {
                 return false;
             }
-            int uRowNo = 0;
+            int rowNo = 0;
             do
             {
-                this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[uRowNo].Cells[2].Value);
+                this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[rowNo].Cells[2].Value);
                 // A negative value becomes a uint above every limit, so "-1" fails like "70000".
-                uint num6 = (uint) int.Parse(this.textBox1.Text);
+                uint value = (uint) int.Parse(this.textBox1.Text);
                 bool inRange;
-                switch (uRowNo)
+                switch (rowNo)
                 {
                     case 0:
                     case 1:
@@ -646,7 +636,7 @@ namespace FENSAREL
                     case 14:
                     case 15:
                         // 1 to 127 inclusive: 0 and 128 both fail.
-                        inRange = (0 < num6) && (num6 < 0x80);
+                        inRange = (0 < value) && (value < 128);
                         break;
 
                     case 8:
@@ -654,38 +644,38 @@ namespace FENSAREL
                     case 10:
                     case 12:
                     case 13:
-                    case 0x10:
-                    case 0x11:
-                    case 0x12:
-                    case 0x1a:
-                    case 0x1b:
-                    case 0x1c:
-                    case 0x1d:
+                    case 16:
+                    case 17:
+                    case 18:
+                    case 26:
+                    case 27:
+                    case 28:
+                    case 29:
                     case 30:
-                        inRange = num6 < 0x10000;
+                        inRange = value < 65536;
                         break;
 
-                    case 0x13:
+                    case 19:
                         // 1 to 16384 inclusive.
-                        inRange = (0 < num6) && (num6 < 0x4001);
+                        inRange = (0 < value) && (value < 16385);
                         break;
 
                     case 20:
                         // 1 to 4095 inclusive.
-                        inRange = (0 < num6) && (num6 < 0x1000);
+                        inRange = (0 < value) && (value < 4096);
                         break;
 
-                    case 0x15:
-                    case 0x16:
-                    case 0x17:
-                    case 0x18:
-                    case 0x19:
-                    case 0x1f:
-                    case 0x20:
-                    case 0x21:
-                    case 0x22:
+                    case 21:
+                    case 22:
+                    case 23:
+                    case 24:
+                    case 25:
+                    case 31:
+                    case 32:
+                    case 33:
+                    case 34:
                         // 0 to 127 inclusive.
-                        inRange = num6 < 0x80;
+                        inRange = value < 128;
                         break;
 
                     // Rows 35 and above are never range checked, because the loop ends at 34.
@@ -695,15 +685,15 @@ namespace FENSAREL
                 }
                 if (!inRange)
                 {
-                    flag2 = true;
+                    failed = true;
                     // The row number is not zero-padded, so row 5 is reported as "Pr.5" while the
                     // grid shows "Pr.05".
-                    MessageBox.Show("Error at Pr." + uRowNo, "Load Parameter Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show("Error at Pr." + rowNo, "Load Parameter Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
-                uRowNo = uRowNo + 1;
+                rowNo = rowNo + 1;
             }
-            while (uRowNo < 0x23);
-            return (flag2 != flag);
+            while (rowNo < 35);
+            return !failed;
         }
 
         /// <summary>
@@ -724,16 +714,16 @@ namespace FENSAREL
             this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[3].Cells[2].Value);
             Module1.LoadSaveParam(3, int.Parse(this.textBox1.Text));
             this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[4].Cells[2].Value);
-            Module1.LoadSaveParam(0x10, int.Parse(this.textBox1.Text));
+            Module1.LoadSaveParam(16, int.Parse(this.textBox1.Text));
             this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[5].Cells[2].Value);
-            Module1.LoadSaveParam(0x11, int.Parse(this.textBox1.Text));
+            Module1.LoadSaveParam(17, int.Parse(this.textBox1.Text));
             this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[9].Cells[2].Value);
             // Packs row 9 as the high byte and row 8 as the low byte of one 16-bit value. For
             // example, row 8 = 200 and row 9 = 3 give (3 << 8) + 200 = 968.
-            uint num = (uint) ((int.Parse(this.textBox1.Text) & 0xff) << 8);
+            uint packed = (uint) ((int.Parse(this.textBox1.Text) & 0xff) << 8);
             this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[8].Cells[2].Value);
-            ushort value = (ushort) (((byte) int.Parse(this.textBox1.Text)) + num);
-            Module1.LoadSaveParam(0x13, value);
+            ushort speedLimit = (ushort) (((byte) int.Parse(this.textBox1.Text)) + packed);
+            Module1.LoadSaveParam(19, speedLimit);
             this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[7].Cells[2].Value);
             Module1.LoadSaveParam(5, int.Parse(this.textBox1.Text));
             this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[11].Cells[2].Value);
@@ -743,52 +733,52 @@ namespace FENSAREL
             this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[20].Cells[2].Value);
             // Packs row 20 into the upper 16 bits and row 19 into the lower 16 bits. For example,
             // row 19 = 1000 and row 20 = 2000 give 2000 × 65536 + 1000 = 131073000.
-            uint num2 = (uint) (int.Parse(this.textBox1.Text) << 0x10);
-            this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[0x13].Cells[2].Value);
-            uint num3 = (ushort) int.Parse(this.textBox1.Text);
-            uint num4 = num3 + num2;
-            Module1.LoadSaveParam(7, (int) num4);
-            this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[0x17].Cells[2].Value);
+            uint lineNumber = (uint) (int.Parse(this.textBox1.Text) << 16);
+            this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[19].Cells[2].Value);
+            uint gearNumber = (ushort) int.Parse(this.textBox1.Text);
+            uint combined = gearNumber + lineNumber;
+            Module1.LoadSaveParam(7, (int) combined);
+            this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[23].Cells[2].Value);
             // Builds the 24-bit value (row 23 << 16) | (row 22 << 8) | row 21, with each row cut
             // to a byte. For example, rows 21, 22 and 23 holding 1, 2 and 3 give 0x030201 =
             // 197121.
-            num = (uint) ((int.Parse(this.textBox1.Text) & 0xff) << 8);
-            this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[0x16].Cells[2].Value);
-            num = ((((byte) int.Parse(this.textBox1.Text)) + num) * 0x100) & 0xffff00;
-            this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[0x15].Cells[2].Value);
-            uint num5 = (byte) int.Parse(this.textBox1.Text);
-            num4 = (num5 + num) & 0xffffff;
-            Module1.LoadSaveParam(8, (int) num4);
-            this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[0x19].Cells[2].Value);
+            packed = (uint) ((int.Parse(this.textBox1.Text) & 0xff) << 8);
+            this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[22].Cells[2].Value);
+            packed = ((((byte) int.Parse(this.textBox1.Text)) + packed) * 0x100) & 0xffff00;
+            this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[21].Cells[2].Value);
+            uint lowByte = (byte) int.Parse(this.textBox1.Text);
+            combined = (lowByte + packed) & 0xffffff;
+            Module1.LoadSaveParam(8, (int) combined);
+            this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[25].Cells[2].Value);
             Module1.LoadSaveParam(10, int.Parse(this.textBox1.Text));
-            this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[0x1d].Cells[2].Value);
+            this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[29].Cells[2].Value);
             // Splits rows 29 and 30 into bytes and sends them high byte first: row 30's high and
             // low bytes go to indexes 12 and 13, and row 29's high and low bytes go to 14 and 15.
             // For example, row 30 = 513 sends 2 then 1, and row 29 = 772 sends 3 then 4.
-            uint num7 = (ushort) int.Parse(this.textBox1.Text);
-            byte num6 = (byte) num7;
-            byte num8 = (byte) (num7 >> 8);
+            uint ipLow = (ushort) int.Parse(this.textBox1.Text);
+            byte ipByte0 = (byte) ipLow;
+            byte ipByte1 = (byte) (ipLow >> 8);
             this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[30].Cells[2].Value);
-            uint num9 = (ushort) int.Parse(this.textBox1.Text);
-            Module1.LoadSaveParam(12, (byte) (num9 >> 8));
-            Module1.LoadSaveParam(13, (byte) num9);
-            Module1.LoadSaveParam(14, num8);
-            Module1.LoadSaveParam(15, num6);
+            uint ipHigh = (ushort) int.Parse(this.textBox1.Text);
+            Module1.LoadSaveParam(12, (byte) (ipHigh >> 8));
+            Module1.LoadSaveParam(13, (byte) ipHigh);
+            Module1.LoadSaveParam(14, ipByte1);
+            Module1.LoadSaveParam(15, ipByte0);
             // SaveAll runs only after every LoadSaveParam call, with a 100 ms pause on each side.
             Module1.Sleep(100);
             Module1.SaveAll();
             Module1.Sleep(100);
             // Rebuilds the same 24-bit value from rows 21 to 23 as above. It is written to index 8
             // again and also passed to save_motor_def.
-            this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[0x17].Cells[2].Value);
-            num = (uint) ((int.Parse(this.textBox1.Text) & 0xff) << 8);
-            this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[0x16].Cells[2].Value);
-            num = ((((byte) int.Parse(this.textBox1.Text)) + num) * 0x100) & 0xffff00;
-            this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[0x15].Cells[2].Value);
-            num = ((byte) int.Parse(this.textBox1.Text)) + num;
-            num = num & 0xffffff;
-            Module1.LoadSaveParam(8, (int) num);
-            Module1.save_motor_def(num);
+            this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[23].Cells[2].Value);
+            packed = (uint) ((int.Parse(this.textBox1.Text) & 0xff) << 8);
+            this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[22].Cells[2].Value);
+            packed = ((((byte) int.Parse(this.textBox1.Text)) + packed) * 0x100) & 0xffff00;
+            this.textBox1.Text = Convert.ToString(this.dataGridView1.Rows[21].Cells[2].Value);
+            packed = ((byte) int.Parse(this.textBox1.Text)) + packed;
+            packed = packed & 0xffffff;
+            Module1.LoadSaveParam(8, (int) packed);
+            Module1.save_motor_def(packed);
             MessageBox.Show("Parameters successfully saved into drive.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             MessageBox.Show("Power cycle servo drive for change to take effect.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             // The form is re-enabled only when every call above returns normally.
@@ -802,8 +792,7 @@ namespace FENSAREL
         /// </summary>
         private void SAVE_TO_DRIVE_Click(object sender, EventArgs e)
         {
-            bool flag = true;
-            if (this.Parameter_File_Is_Loaded == flag)
+            if (this.Parameter_File_Is_Loaded)
             {
                 if (MessageBox.Show("Confirm Save All Loaded Parameters into Servo Drive?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                 {
@@ -841,31 +830,31 @@ namespace FENSAREL
                 writer.WriteLine("<MAIN_GAIN>");
                 // The cast to byte keeps only the low 8 bits, so the number written is always 0 to
                 // 255.
-                writer.WriteLine((int) (byte) Module1.GetLoadedParam(0));
+                writer.WriteLine((byte) Module1.GetLoadedParam(0));
                 writer.WriteLine("<SPEED_GAIN>");
-                writer.WriteLine((int) (byte) Module1.GetLoadedParam(1));
+                writer.WriteLine((byte) Module1.GetLoadedParam(1));
                 writer.WriteLine("<INTEGRATION_GAIN>");
-                writer.WriteLine((int) (byte) Module1.GetLoadedParam(2));
+                writer.WriteLine((byte) Module1.GetLoadedParam(2));
                 writer.WriteLine("<TORQUE_CONSTANT_0>");
-                writer.WriteLine((int) (byte) Module1.GetLoadedParam(3));
+                writer.WriteLine((byte) Module1.GetLoadedParam(3));
                 writer.WriteLine("<TORQUE_CONSTANT_1>");
-                writer.WriteLine((int) (byte) Module1.GetLoadedParam(0x10));
+                writer.WriteLine((byte) Module1.GetLoadedParam(16));
                 writer.WriteLine("<TORQUE_CONSTANT_2>");
-                writer.WriteLine((int) (byte) Module1.GetLoadedParam(0x11));
+                writer.WriteLine((byte) Module1.GetLoadedParam(17));
                 writer.WriteLine("<TORQUE_CONSTANT_3>");
                 writer.WriteLine("1");
                 writer.WriteLine("<MAX_SPD_0>");
-                writer.WriteLine((int) (byte) Module1.GetLoadedParam(4));
+                writer.WriteLine((byte) Module1.GetLoadedParam(4));
                 // The same 16-bit value as display rows 8 and 9: low byte first, then high byte.
-                ushort num1 = (ushort) Module1.GetLoadedIntSpeedLimit();
+                ushort speedLimit = (ushort) Module1.GetLoadedIntSpeedLimit();
                 writer.WriteLine("<MAX_SPD_1>");
-                writer.WriteLine((int) (byte) num1);
+                writer.WriteLine((byte) speedLimit);
                 writer.WriteLine("<MAX_SPD_2>");
-                writer.WriteLine((int) (byte) (num1 >> 8));
+                writer.WriteLine((byte) (speedLimit >> 8));
                 writer.WriteLine("<MAX_SPD_3>");
                 writer.WriteLine("1");
                 writer.WriteLine("<MAX_ACL_0>");
-                writer.WriteLine((int) (byte) Module1.GetLoadedParam(5));
+                writer.WriteLine((byte) Module1.GetLoadedParam(5));
                 writer.WriteLine("<MAX_ACL_1>");
                 writer.WriteLine("1");
                 writer.WriteLine("<MAX_ACL_2>");
@@ -873,7 +862,7 @@ namespace FENSAREL
                 writer.WriteLine("<MAX_ACL_3>");
                 writer.WriteLine("1");
                 writer.WriteLine("<ONPOS_RANGE_0>");
-                writer.WriteLine((int) (byte) Module1.GetLoadedParam(6));
+                writer.WriteLine((byte) Module1.GetLoadedParam(6));
                 writer.WriteLine("<ONPOS_RANGE_1>");
                 writer.WriteLine("1");
                 writer.WriteLine("<ONPOS_RANGE_2>");
@@ -885,34 +874,34 @@ namespace FENSAREL
                 writer.WriteLine("<LINE_NUM>");
                 writer.WriteLine((uint) Module1.GetLoadedIntLineNum());
                 writer.WriteLine("<CONFIG_0>");
-                writer.WriteLine((int) (byte) Module1.GetLoadedParam(8));
+                writer.WriteLine((byte) Module1.GetLoadedParam(8));
                 writer.WriteLine("<CONFIG_1>");
-                writer.WriteLine((int) (byte) Module1.GetLoadedParam(11));
+                writer.WriteLine((byte) Module1.GetLoadedParam(11));
                 writer.WriteLine("<CONFIG_2>");
-                writer.WriteLine((int) (byte) Module1.GetLoadedParam(12));
+                writer.WriteLine((byte) Module1.GetLoadedParam(12));
                 writer.WriteLine("<CONFIG_3>");
                 writer.WriteLine("1");
                 writer.WriteLine("<DRIVE_ID_0>");
-                writer.WriteLine((int) (byte) Module1.GetLoadedParam(10));
+                writer.WriteLine((byte) Module1.GetLoadedParam(10));
                 writer.WriteLine("<DRIVE_ID_1>");
                 writer.WriteLine("1");
                 writer.WriteLine("<DRIVE_ID_2>");
                 writer.WriteLine("1");
                 writer.WriteLine("<DRIVE_ID_3>");
                 writer.WriteLine("1");
-                uint num2 = Module1.Read_IP();
+                uint ip = Module1.Read_IP();
                 writer.WriteLine("<DRIVE_IP_0>");
-                writer.WriteLine((int) (ushort) num2);
+                writer.WriteLine((ushort) ip);
                 writer.WriteLine("<DRIVE_IP_1>");
-                writer.WriteLine((int) (ushort) (num2 >> 0x10));
-                uint num3 = Module1.read_motor_def();
+                writer.WriteLine((ushort) (ip >> 16));
+                uint motorDef = Module1.read_motor_def();
                 writer.WriteLine("<MOTOR_DEF_0>");
-                writer.WriteLine((int) (byte) num3);
-                num3 = (uint) (num3 >> 8);
+                writer.WriteLine((byte) motorDef);
+                motorDef = motorDef >> 8;
                 writer.WriteLine("<MOTOR_DEF_1>");
-                writer.WriteLine((int) (byte) num3);
+                writer.WriteLine((byte) motorDef);
                 writer.WriteLine("<MOTOR_DEF_2>");
-                writer.WriteLine((int) (byte) (num3 >> 8));
+                writer.WriteLine((byte) (motorDef >> 8));
                 writer.WriteLine("<MOTOR_DEF_3>");
                 writer.WriteLine("1");
                 writer.WriteLine("<HW_LOGIC_VER>");
@@ -927,36 +916,31 @@ namespace FENSAREL
                 writer.WriteLine("100");
                 // DRIVE_INTERNAL_0 gets bits 20-27. DRIVE_INTERNAL_1 is built from several Write
                 // calls into one dotted line, ended by the last WriteLine.
-                uint num4 = Module1.read_alarm_history_and_date();
+                uint alarmHistory = Module1.read_alarm_history_and_date();
                 writer.WriteLine("<DRIVE_INTERNAL_0>");
-                writer.WriteLine((int) (byte) (num4 >> 20));
+                writer.WriteLine((byte) (alarmHistory >> 20));
                 writer.WriteLine("<DRIVE_INTERNAL_1>");
-                writer.Write(Convert.ToString(num4 & 0x7fU));
-                num4 = (uint) (num4 >> 7);
+                writer.Write(Convert.ToString(alarmHistory & 0x7fU));
+                alarmHistory = alarmHistory >> 7;
                 writer.Write(".");
-                writer.Write(Convert.ToString(num4 & 0x1fU));
-                num4 = (uint) (num4 >> 5);
+                writer.Write(Convert.ToString(alarmHistory & 0x1fU));
+                alarmHistory = alarmHistory >> 5;
                 writer.Write(".");
-                writer.Write(Convert.ToString(num4 & 15U));
+                writer.Write(Convert.ToString(alarmHistory & 15U));
                 writer.Write(".");
-                writer.WriteLine((num4 >> 4) & 15U);
+                writer.WriteLine((alarmHistory >> 4) & 15U);
                 writer.WriteLine("<DRIVE_INTERNAL_2>");
                 writer.WriteLine("1");
                 writer.WriteLine("<DRIVE_INTERNAL_3>");
                 writer.WriteLine("1");
                 writer.WriteLine("");
-                DateTime Now = DateTime.Now;
+                DateTime now = DateTime.Now;
                 writer.Write("FILE CREATED: ");
-                writer.WriteLine(Now.ToString());
+                writer.WriteLine(now.ToString());
                 writer.WriteLine("");
                 writer.Write("END OF FILE");
-                // Close flushes the text to disk. The Dispose call after it has nothing left to
-                // release.
+                // Close flushes the text to disk.
                 writer.Close();
-                if (writer != null)
-                {
-                    ((IDisposable) writer).Dispose();
-                }
                 MessageBox.Show("DYN5 Parameter File Successfully Created.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             this.Enabled = true;
