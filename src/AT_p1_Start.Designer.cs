@@ -55,10 +55,10 @@ namespace FENSAREL
 		private Label label5;
 		private GroupBox groupBox3;
 		private Label label7;
-		private TextBox custom_rotor_inertia_tb1;
+		private TextBox custom_rotor_inertia_tb;
 		private Label label6;
 		private Label label8;
-		private TextBox custom_rotor_inertia_tb2;
+		private TextBox custom_torque_constant_tb;
 		private Label label9;
 		private Label label10;
 		private Label label11;
@@ -95,10 +95,10 @@ namespace FENSAREL
 			this.radioButton2 = new RadioButton();
 			this.radioButton2.CheckedChanged += new EventHandler(this.radioButton2_CheckedChanged);
 			this.label8 = new Label();
-			this.custom_rotor_inertia_tb2 = new TextBox();
+			this.custom_torque_constant_tb = new TextBox();
 			this.label9 = new Label();
 			this.label7 = new Label();
-			this.custom_rotor_inertia_tb1 = new TextBox();
+			this.custom_rotor_inertia_tb = new TextBox();
 			this.label6 = new Label();
 			this.label10 = new Label();
 			this.label11 = new Label();
@@ -271,10 +271,10 @@ namespace FENSAREL
 			this.groupBox3.BackColor = Color.FromArgb(224, 224, 224);
 			this.groupBox3.Controls.Add(this.radioButton2);
 			this.groupBox3.Controls.Add(this.label8);
-			this.groupBox3.Controls.Add(this.custom_rotor_inertia_tb2);
+			this.groupBox3.Controls.Add(this.custom_torque_constant_tb);
 			this.groupBox3.Controls.Add(this.label9);
 			this.groupBox3.Controls.Add(this.label7);
-			this.groupBox3.Controls.Add(this.custom_rotor_inertia_tb1);
+			this.groupBox3.Controls.Add(this.custom_rotor_inertia_tb);
 			this.groupBox3.Controls.Add(this.label6);
 			this.groupBox3.Location = new Point(431, 144);
 			this.groupBox3.Margin = new Padding(3, 4, 3, 4);
@@ -306,14 +306,14 @@ namespace FENSAREL
 			this.label8.TabIndex = 7;
 			this.label8.Text = "Nm/A";
 			//
-			//custom_rotor_inertia_tb2
+			//custom_torque_constant_tb
 			//
-			this.custom_rotor_inertia_tb2.BackColor = SystemColors.Info;
-			this.custom_rotor_inertia_tb2.Location = new Point(12, 159);
-			this.custom_rotor_inertia_tb2.Margin = new Padding(3, 4, 3, 4);
-			this.custom_rotor_inertia_tb2.Name = "custom_rotor_inertia_tb2";
-			this.custom_rotor_inertia_tb2.Size = new Size(155, 22);
-			this.custom_rotor_inertia_tb2.TabIndex = 6;
+			this.custom_torque_constant_tb.BackColor = SystemColors.Info;
+			this.custom_torque_constant_tb.Location = new Point(12, 159);
+			this.custom_torque_constant_tb.Margin = new Padding(3, 4, 3, 4);
+			this.custom_torque_constant_tb.Name = "custom_torque_constant_tb";
+			this.custom_torque_constant_tb.Size = new Size(155, 22);
+			this.custom_torque_constant_tb.TabIndex = 6;
 			//
 			//label9
 			//
@@ -333,14 +333,14 @@ namespace FENSAREL
 			this.label7.TabIndex = 4;
 			this.label7.Text = "kg-cm^2";
 			//
-			//custom_rotor_inertia_tb1
+			//custom_rotor_inertia_tb
 			//
-			this.custom_rotor_inertia_tb1.BackColor = SystemColors.Info;
-			this.custom_rotor_inertia_tb1.Location = new Point(12, 101);
-			this.custom_rotor_inertia_tb1.Margin = new Padding(3, 4, 3, 4);
-			this.custom_rotor_inertia_tb1.Name = "custom_rotor_inertia_tb1";
-			this.custom_rotor_inertia_tb1.Size = new Size(155, 22);
-			this.custom_rotor_inertia_tb1.TabIndex = 3;
+			this.custom_rotor_inertia_tb.BackColor = SystemColors.Info;
+			this.custom_rotor_inertia_tb.Location = new Point(12, 101);
+			this.custom_rotor_inertia_tb.Margin = new Padding(3, 4, 3, 4);
+			this.custom_rotor_inertia_tb.Name = "custom_rotor_inertia_tb";
+			this.custom_rotor_inertia_tb.Size = new Size(155, 22);
+			this.custom_rotor_inertia_tb.TabIndex = 3;
 			//
 			//label6
 			//

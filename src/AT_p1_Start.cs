@@ -26,8 +26,8 @@ namespace FENSAREL
 
 			radioButton1.Checked = true;
 
-			custom_rotor_inertia_tb1.Text = "0";
-			custom_rotor_inertia_tb2.Text = "0";
+			custom_rotor_inertia_tb.Text = "0";
+			custom_torque_constant_tb.Text = "0";
 		}
 
 		private void save_p1_parameters()
@@ -120,8 +120,8 @@ namespace FENSAREL
 					break;
 			}
 
-			custom_motor_rotor_inertia = Convert.ToDouble(custom_rotor_inertia_tb1.Text);
-			custom_motor_torque_constant = Convert.ToDouble(custom_rotor_inertia_tb2.Text);
+			custom_motor_rotor_inertia = Convert.ToDouble(custom_rotor_inertia_tb.Text);
+			custom_motor_torque_constant = Convert.ToDouble(custom_torque_constant_tb.Text);
 
 			// Same index-plus-one mapping as the motor list; 0 when nothing is selected.
 			switch (control_mode_CB.SelectedIndex)

@@ -30,10 +30,10 @@ namespace FENSAREL.Tests
             AT_p1_Start start = Show(new AT_p1_Start());
             Assert.Equal("AUTO TUNING", Text(start, "outlineBox1"));
             Get<RadioButton>(start, "radioButton2").Checked = true;
-            Set(start, "custom_rotor_inertia_tb1", "");
+            Set(start, "custom_rotor_inertia_tb", "");
             Assert.Equal(new[] { "Custom Motor parameter not valid number" }, Answer(() => Raise(start, "button1_Click")));
             Assert.Empty(Application.OpenForms.OfType<AT_p2_Settings2>());
-            Set(start, "custom_rotor_inertia_tb1", "1.5");
+            Set(start, "custom_rotor_inertia_tb", "1.5");
             Get<ComboBox>(start, "control_mode_CB").SelectedIndex = 1;
 
             Raise(start, "button1_Click");
