@@ -48,8 +48,7 @@ namespace FENSAREL
 
 		private void dispose_components()
 		{
-			IContainer container = components;
-			container?.Dispose();
+			components?.Dispose();
 		}
 
 		private void InitializeComponent()
@@ -94,8 +93,7 @@ namespace FENSAREL
 			load_mechanism_CB.BackColor = SystemColors.Info;
 			load_mechanism_CB.DropDownStyle = ComboBoxStyle.DropDownList;
 			load_mechanism_CB.FormattingEnabled = true;
-			object[] items = new object[2] { "Rigid Mechanism", "Belt Mechanism" };
-			load_mechanism_CB.Items.AddRange(items);
+			load_mechanism_CB.Items.AddRange(new object[] { "Rigid Mechanism", "Belt Mechanism" });
 			load_mechanism_CB.Location = new Point(27, 32);
 			load_mechanism_CB.Margin = new Padding(3, 4, 3, 4);
 			load_mechanism_CB.Name = "load_mechanism_CB";
@@ -151,8 +149,7 @@ namespace FENSAREL
 			torque_filter_CB.BackColor = SystemColors.Info;
 			torque_filter_CB.DropDownStyle = ComboBoxStyle.DropDownList;
 			torque_filter_CB.FormattingEnabled = true;
-			object[] items2 = new object[3] { "None", "Standard (Default)", "High" };
-			torque_filter_CB.Items.AddRange(items2);
+			torque_filter_CB.Items.AddRange(new object[] { "None", "Standard (Default)", "High" });
 			torque_filter_CB.Location = new Point(27, 32);
 			torque_filter_CB.Margin = new Padding(3, 4, 3, 4);
 			torque_filter_CB.Name = "torque_filter_CB";
@@ -189,8 +186,7 @@ namespace FENSAREL
 			load_inertia_CB.BackColor = SystemColors.Info;
 			load_inertia_CB.DropDownStyle = ComboBoxStyle.DropDownList;
 			load_inertia_CB.FormattingEnabled = true;
-			object[] items3 = new object[3] { "Low Load Inertia", "Standard (Default)", "High Load Inertia" };
-			load_inertia_CB.Items.AddRange(items3);
+			load_inertia_CB.Items.AddRange(new object[] { "Low Load Inertia", "Standard (Default)", "High Load Inertia" });
 			load_inertia_CB.Location = new Point(13, 32);
 			load_inertia_CB.Margin = new Padding(3, 4, 3, 4);
 			load_inertia_CB.Name = "load_inertia_CB";
@@ -257,8 +253,11 @@ namespace FENSAREL
 			case 1:
 				load_inertia_mismatch = 2;
 				break;
+			case 2:
+				load_inertia_mismatch = 3;
+				break;
 			default:
-				load_inertia_mismatch = (byte)((load_inertia_CB.SelectedIndex != 2) ? 0 : 3);
+				load_inertia_mismatch = 0;
 				break;
 			}
 			byte mechanism_rigidity;
@@ -283,8 +282,11 @@ namespace FENSAREL
 			case 1:
 				torque_filter = 2;
 				break;
+			case 2:
+				torque_filter = 3;
+				break;
 			default:
-				torque_filter = (byte)((torque_filter_CB.SelectedIndex != 2) ? 0 : 3);
+				torque_filter = 0;
 				break;
 			}
 			Module1.Save_AutoTuning_Parameters2(load_inertia_mismatch, mechanism_rigidity, torque_filter);
@@ -299,8 +301,8 @@ namespace FENSAREL
 		{
 			// The save reads the combo boxes, so it must run before Close disposes the form.
 			save_p2_parameters();
-			AT_p3_autotuning_DYN5 aT_p3_autotuning_DYN = new AT_p3_autotuning_DYN5();
-			aT_p3_autotuning_DYN.Show();
+			AT_p3_autotuning_DYN5 AutoTuneStep3 = new AT_p3_autotuning_DYN5();
+			AutoTuneStep3.Show();
 			// Close raises FormClosed, whose OPEN_OR_CLOSE_MODULE(0) would let another module open
 			// beside the next step, so the wizard is marked open again.
 			Close();
