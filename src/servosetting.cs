@@ -163,22 +163,22 @@ namespace FENSAREL
             {
                 // Each TrackBar.Value assignment throws if the loaded value is outside 1 to 127,
                 // and the text box is filled from the bar so both show the same number.
-                maingaintrackBar.Value = (int)Module1.GetLoadedParam(0);
+                maingaintrackBar.Value = Module1.GetLoadedParam(0);
                 maingaintb.Text = Convert.ToString(maingaintrackBar.Value);
 
-                spdgaintrackBar.Value = (int)Module1.GetLoadedParam(1);
+                spdgaintrackBar.Value = Module1.GetLoadedParam(1);
                 spdgaintb.Text = Convert.ToString(spdgaintrackBar.Value);
 
-                intgaintrackBar.Value = (int)Module1.GetLoadedParam(2);
+                intgaintrackBar.Value = Module1.GetLoadedParam(2);
                 intgaintb.Text = Convert.ToString(intgaintrackBar.Value);
 
-                torquefiltertrackBar.Value = (int)Module1.GetLoadedParam(3);
+                torquefiltertrackBar.Value = Module1.GetLoadedParam(3);
                 torquefiltertb.Text = Convert.ToString(torquefiltertrackBar.Value);
 
-                maxacltrackBar.Value = (int)Module1.GetLoadedParam(5);
+                maxacltrackBar.Value = Module1.GetLoadedParam(5);
                 maxacltb.Text = Convert.ToString(maxacltrackBar.Value);
                
-                maxspdtrackBar.Value = (int)Module1.GetLoadedParam(4);
+                maxspdtrackBar.Value = Module1.GetLoadedParam(4);
                 maxspdtb.Text = Convert.ToString(maxspdtrackBar.Value);
 
                 driveidtb.Text = (Convert.ToString(Module1.GetLoadedParam(10)));
@@ -194,7 +194,7 @@ namespace FENSAREL
                 // When the mode bits equal 0x18, none of these tests matches and the earlier radio
                 // selection stays.
                 if ((SettingMode) == 0x00)
-                    rbPosServo.Checked = true; ;
+                    rbPosServo.Checked = true;
                 if ((SettingMode) == 0x08)
                     rbSpeedServo.Checked = true;
                 if ((SettingMode) == 0x10)

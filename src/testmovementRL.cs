@@ -77,10 +77,9 @@ namespace FENSAREL
 
         private void DisposeComponents()
         {
-            IContainer components = this.components;
-            if (components != null)
+            if (this.components != null)
             {
-                components.Dispose();
+                this.components.Dispose();
             }
         }
 
@@ -595,8 +594,8 @@ namespace FENSAREL
             // ReadAll must run before the getters below, because they return the values it loaded.
             Module1.ReadAll();
             this.textBox4.Text = Convert.ToString(Module1.GetLoadedIntGearNum());
-            this.textBox5.Text = Convert.ToString((int)Module1.GetLoadedParam(5));
-            this.textBox6.Text = Convert.ToString((int)Module1.GetLoadedParam(4));
+            this.textBox5.Text = Convert.ToString(Module1.GetLoadedParam(5));
+            this.textBox6.Text = Convert.ToString(Module1.GetLoadedParam(4));
             // Shifting left by 2 multiplies by 4, and the result is cut to 16 bits. A gear number
             // of 10000 gives 40000. A gear number of 20000 gives 80000, which masks down to 14464.
             double d = int.Parse(this.textBox4.Text) << 2;
@@ -624,7 +623,7 @@ namespace FENSAREL
             int value;
             // Text that is not an integer, or lies outside ±134000000, gets the warning box and no
             // command is sent.
-            if (int.TryParse(Convert.ToString(this.textBox10.Text), out value) && -134000000 <= int.Parse(this.textBox10.Text) && int.Parse(this.textBox10.Text) <= 134000000)
+            if (int.TryParse(this.textBox10.Text, out value) && -134000000 <= int.Parse(this.textBox10.Text) && int.Parse(this.textBox10.Text) <= 134000000)
             {
                 Module1.MBC_MoveAbsPos(int.Parse(this.textBox10.Text));
             }
@@ -637,7 +636,7 @@ namespace FENSAREL
         private void button1_Click(object sender, EventArgs e)
         {
             int value;
-            if (int.TryParse(Convert.ToString(this.textBox1.Text), out value) && -134000000 <= int.Parse(this.textBox1.Text) && int.Parse(this.textBox1.Text) <= 134000000)
+            if (int.TryParse(this.textBox1.Text, out value) && -134000000 <= int.Parse(this.textBox1.Text) && int.Parse(this.textBox1.Text) <= 134000000)
             {
                 Module1.MBC_MoveRelPos(int.Parse(this.textBox1.Text));
             }
@@ -692,7 +691,7 @@ namespace FENSAREL
             int value;
             // The jog speed must be an integer from 1 to 3000. The sign is flipped here, so CCW
             // runs at a negative speed.
-            if (int.TryParse(Convert.ToString(this.TB_SPEED_JOG.Text), out value) && 1 <= int.Parse(this.TB_SPEED_JOG.Text) && int.Parse(this.TB_SPEED_JOG.Text) <= 3000)
+            if (int.TryParse(this.TB_SPEED_JOG.Text, out value) && 1 <= int.Parse(this.TB_SPEED_JOG.Text) && int.Parse(this.TB_SPEED_JOG.Text) <= 3000)
             {
                 Module1.MBC_const_speed_jog(-int.Parse(this.TB_SPEED_JOG.Text));
             }
@@ -712,7 +711,7 @@ namespace FENSAREL
         private void BTN_JOG_CW_MouseDown(object sender, MouseEventArgs e)
         {
             int value;
-            if (int.TryParse(Convert.ToString(this.TB_SPEED_JOG.Text), out value) && 1 <= int.Parse(this.TB_SPEED_JOG.Text) && int.Parse(this.TB_SPEED_JOG.Text) <= 3000)
+            if (int.TryParse(this.TB_SPEED_JOG.Text, out value) && 1 <= int.Parse(this.TB_SPEED_JOG.Text) && int.Parse(this.TB_SPEED_JOG.Text) <= 3000)
             {
                 Module1.MBC_const_speed_jog(int.Parse(this.TB_SPEED_JOG.Text));
             }
@@ -739,8 +738,8 @@ namespace FENSAREL
             this.MOTOR_SPD = Module1.MBC_ReadMotorSpeed();
             // The x value is tick count × 0.1, so at tick 199 x is 19.9, just inside the axis
             // maximum of 20.
-            this.chart1.Series["Series_POS"].Points.AddXY((double)this.CHART_X_INDEX * 0.1, (double)this.MOTOR_POS);
-            this.chart1.Series["Series_SPD"].Points.AddXY((double)this.CHART_X_INDEX * 0.1, (double)this.MOTOR_SPD);
+            this.chart1.Series["Series_POS"].Points.AddXY(this.CHART_X_INDEX * 0.1, this.MOTOR_POS);
+            this.chart1.Series["Series_SPD"].Points.AddXY(this.CHART_X_INDEX * 0.1, this.MOTOR_SPD);
             this.TB_DISPLAY_POS.Text = Convert.ToString(this.MOTOR_POS);
             this.TB_DISPLAY_SPD.Text = Convert.ToString(this.MOTOR_SPD);
             this.CHART_X_INDEX += 1;
